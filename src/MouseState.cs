@@ -1,0 +1,9 @@
+namespace MessengerActivityMonitor
+{
+    enum MouseState
+    {
+        Normal,
+        Hover,
+        Down
+    }
+}
