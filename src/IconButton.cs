@@ -74,8 +74,8 @@ namespace MessengerActivityMonitor
             if (rsc != null)
             {
                 // Both coordinates use the width, so the icon is centred only because the button
-                // is square. Example: a 16-pixel image gives 22/2 - 16/2 = 3, drawn at (3, 3).
-                int coor = Width / 2 - rsc.Width / 2;
+                // is square. The icon is drawn at 16x16 whatever its size: 22/2 - 16/2 = 3, at (3, 3).
+                int coor = Width / 2 - 16 / 2;
                 e.Graphics.DrawImage(rsc, coor, coor, 16, 16);
             }
         }

@@ -29,7 +29,7 @@ namespace MessengerActivityMonitor.Tests
 
         static Bitmap Square(Color color)
         {
-            var square = new Bitmap(16, 16);
+            var square = new Bitmap(32, 32);
             using (var g = Graphics.FromImage(square))
                 g.Clear(color);
             return square;
