@@ -70,13 +70,13 @@ namespace MessengerActivityMonitor
             {
                 e.Graphics.DrawImage(Properties.Resources.icnbtn_down, 0, 0);
             }
-            Image rsc = (Enabled) ? Image : DisabledImage;
-            if (rsc != null)
+            Image icon = (Enabled) ? Image : DisabledImage;
+            if (icon != null)
             {
                 // Both coordinates use the width, so the icon is centred only because the button
                 // is square. The icon is drawn at 16x16 whatever its size: 22/2 - 16/2 = 3, at (3, 3).
                 int coor = Width / 2 - 16 / 2;
-                e.Graphics.DrawImage(rsc, coor, coor, 16, 16);
+                e.Graphics.DrawImage(icon, coor, coor, 16, 16);
             }
         }
 
